@@ -1,3 +1,4 @@
+using gardelio;
 using System;
 using System.Threading;
 

@@ -100,7 +100,7 @@ namespace PayConfig.Common
                     DialogResult resultChoosd = messageBox.ShowDialog();
                     if (resultChoosd == DialogResult.OK)
                     {
-                        SetConfig c = new SetConfig("mainmenu");
+                        Setting c = new Setting("mainmenu");
                         c.ShowDialog();
                         return 0;
                     }
