@@ -519,7 +519,7 @@ namespace PayServer
             }
             Merchant m = merchants.Find(x => x.cusid == p.cusid);
             Tx t = NewTx(m, "code", "甲钱包支付", amt, DateTime.Now);
-            t.custremark = V(form, "custremark") != "" ? V(form, "custremark") : p.custremark;
+            t.custremark = V(form, "custremark");
             notices.Add(new Notice { seq = notices.Count + 1, user_id = m.cusid + m.appid, codeid = p.codeid, trxid = t.trxid });
             Monitor.PulseAll(sync);
             JObject r = Ok(null, "码牌收款成功");
@@ -554,10 +554,15 @@ namespace PayServer
                     n.delivered = true;
                     Tx t = trans.Find(x => x.trxid == n.trxid);
                     Merchant m = merchants.Find(x => x.cusid == t.cusid);
+                    Plate p = plates.Find(x => x.codeid == n.codeid);
                     JObject content = new JObject {
                         { "trxstatus", "0000" }, { "cusid", t.cusid }, { "paytypeneme", t.paytype }, { "bizseq", t.reqsn }, { "trxid", t.trxid },
                         { "amount", t.trxamt.ToString() }, { "timestamp", t.fintime }, { "cusname", m.name }, { "termid", n.codeid },
-                        { "custremark", t.custremark }, { "audiostr", "http://" + host + ":9080/stub/voice.mp3?trxid=" + t.trxid } };
+                        { "custremark", p != null ? p.custremark : "" }, { "audiostr", "http://" + host + ":9080/stub/voice.mp3?trxid=" + t.trxid } };
+                    if (t.custremark != "")
+                    {
+                        content["trxreserve"] = t.custremark;
+                    }
                     list.Add(new JObject { { "seq", n.seq }, { "content", content.ToString(Formatting.None) } });
                 }
             }

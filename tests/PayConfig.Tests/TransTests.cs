@@ -71,7 +71,7 @@ namespace PayConfig.Tests
             Assert.Equal("0000", r.retcode);
             Assert.Equal(trxid, r.trxid);
             string[] line = LastLine("printcode.txt");
-            Assert.Equal(new[] { trxid, "8.80", "二号桌" }, new[] { line[3], line[4], line[13] });
+            Assert.Equal(new[] { trxid, "8.80", "一号收银台", "二号桌" }, new[] { line[3], line[4], line[10], line[13] });
             Assert.Equal("0000", new trans().Notify(new requestData { trxid = trxid }).retcode);
             Assert.Contains(trxid, Stub.State()["notified"].Select(t => (string)t));
         }
