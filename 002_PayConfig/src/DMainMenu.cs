@@ -88,7 +88,7 @@ namespace PayConfig
         private void BSetting_Click(object sender, EventArgs e)
         {
             DSetting setting = new DSetting("mainmenu");
-            setting.ShowDialog();
+            setting.Show();
         }
 
         /// <summary>

@@ -10,6 +10,11 @@ namespace PayConfig
     /// </summary>
     public partial class MainMenu : Form
     {
+        /// <summary>
+        /// 预授权管理菜单：选择后菜单只隐藏，下次再显示同一个实例
+        /// </summary>
+        private ChooseMenu1 chooseMenu1 = new ChooseMenu1();
+
         public MainMenu()
         {
             InitializeComponent();
@@ -21,7 +26,7 @@ namespace PayConfig
         private void BSetting_Click(object sender, EventArgs e)
         {
             Setting setting = new Setting("mainmenu", this);
-            setting.ShowDialog();
+            setting.Show();
         }
 
         /// <summary>
@@ -29,8 +34,8 @@ namespace PayConfig
         /// </summary>
         private void BPreAuth_Click(object sender, EventArgs e)
         {
-            ChooseMenu1 menu = new ChooseMenu1();
-            menu.ShowDialog();
+            chooseMenu1.Show();
+            chooseMenu1.Activate();
         }
 
         /// <summary>
