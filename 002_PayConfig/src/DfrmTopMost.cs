@@ -40,10 +40,11 @@ namespace PayConfig
                 // Id 888 must match the id that WndProc checks and that SwitchToMain unregisters.
                 RegisterHotKey(this.Handle, 888, (uint)sc.hotkeyvalue, vk);
             }
-            // With cview set to "1", only the tray icon stays visible.
+            // With cview set to "1", only the tray icon stays visible. The hide is posted, since a
+            // Hide inside Load is undone when the form is then shown.
             if ("1".Equals(sc.cview))
             {
-                this.Hide();
+                this.BeginInvoke(new MethodInvoker(this.Hide));
             }
         }
 

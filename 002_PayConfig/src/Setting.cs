@@ -2261,7 +2261,11 @@ namespace PayConfig
                 // Both this window and the main menu are hidden while the modal SystemDock is
                 // open. The switch image is then refreshed from the file it wrote.
                 this.Hide();
-                mainMenu.Hide();
+                // The login window and the reconfigure prompt open Setting without a main menu.
+                if (mainMenu != null)
+                {
+                    mainMenu.Hide();
+                }
                 PayConfig.Config.SystemDock systemdock = new PayConfig.Config.SystemDock(this,this.mainMenu);
                 systemdock.ShowDialog();
                 getStatus();

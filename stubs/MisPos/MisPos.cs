@@ -82,7 +82,7 @@ namespace ALLINPAY
             {
                 Decline(response, "12", "无效交易类型");
             }
-            else if (!Regex.IsMatch(amount, @"^\d{12}$"))
+            else if (!Regex.IsMatch(amount, @"^\d{12}$") || amount == "000000000000")
             {
                 Decline(response, "13", "交易金额格式错误");
             }

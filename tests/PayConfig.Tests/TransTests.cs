@@ -13,11 +13,6 @@ namespace PayConfig.Tests
     /// </summary>
     public class TransTests
     {
-        private static string[] LastLine(string file)
-        {
-            return File.ReadAllLines(Path.Combine(Environment.CurrentDirectory, file)).Last().Split(new[] { "!^!" }, StringSplitOptions.None);
-        }
-
         [Fact]
         public void QuryMsg_returns_the_merchant_key_encrypted()
         {
@@ -34,7 +29,7 @@ namespace PayConfig.Tests
             Ui.NewWorkDir(Stub.Cusid, Stub.Appid, Stub.Key);
             responseData pay = new trans().ScanPay(new requestData { function = "pay", trxamt = "1250", authcode = "134567890123456789" });
             Assert.Equal("0000", pay.retcode);
-            string[] line = LastLine("print.txt");
+            string[] line = Ui.LastLine("print.txt");
             Assert.Equal(new[] { Stub.Cusid, pay.trxid, "12.50", "测试商户一", Stub.Appid }, new[] { line[0], line[3], line[4], line[8], line[9] });
             responseData query = new trans().ScanPay(new requestData { function = "query", trxid = pay.trxid });
             Assert.Equal("0000", query.retcode);
@@ -48,7 +43,7 @@ namespace PayConfig.Tests
             new trans().ScanPay(new requestData { function = "pay", trxamt = "100", authcode = "284567890123456789" });
             responseData r = new trans().QuryReport(new requestData { function = "QuryReport", paytype = "ALL", content = DateTime.Now.ToString("yyyyMMdd") });
             Assert.Equal("0000", r.retcode);
-            string[] line = LastLine("account.txt");
+            string[] line = Ui.LastLine("account.txt");
             Assert.Equal(new[] { "测试商户一", Stub.Cusid, Stub.Appid }, line.Take(3));
             Assert.Contains(line.Skip(5), row => row.StartsWith("乙钱包支付"));
         }
@@ -70,7 +65,7 @@ namespace PayConfig.Tests
             responseData r = new trans().ReceiveCodeTransTesult(new requestData { user_id = Stub.Cusid + Stub.Appid, last_seq = "0", size = "1" });
             Assert.Equal("0000", r.retcode);
             Assert.Equal(trxid, r.trxid);
-            string[] line = LastLine("printcode.txt");
+            string[] line = Ui.LastLine("printcode.txt");
             Assert.Equal(new[] { trxid, "8.80", "一号收银台", "二号桌" }, new[] { line[3], line[4], line[10], line[13] });
             Assert.Equal("0000", new trans().Notify(new requestData { trxid = trxid }).retcode);
             Assert.Contains(trxid, Stub.State()["notified"].Select(t => (string)t));

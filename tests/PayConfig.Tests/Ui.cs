@@ -75,6 +75,18 @@ namespace PayConfig.Tests
             }
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts to the process's first UI thread, gone by a later Ui.Run;
+        /// this context, set before each handler call, brings BackgroundWorker completions back to the
+        /// current UI thread, as in the program.
+        /// </summary>
+        private sealed class ThisUiThread : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+            public ThisUiThread() { IntPtr handle = control.Handle; }
+            public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+        }
+
         private static void Answer()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !x.InvokeRequired).ToList())
@@ -100,6 +112,10 @@ namespace PayConfig.Tests
         /// <summary>Calls a private event handler of a form the way its control would.</summary>
         public static void Click(object form, string handler)
         {
+            if (!(SynchronizationContext.Current is ThisUiThread))
+            {
+                SynchronizationContext.SetSynchronizationContext(new ThisUiThread());
+            }
             MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             m.Invoke(form, new object[] { null, EventArgs.Empty });
         }
@@ -107,6 +123,19 @@ namespace PayConfig.Tests
         public static Dictionary<string, string> Read(string file)
         {
             return PayConfig.Common.commonXML.readConfig(Environment.CurrentDirectory, file);
+        }
+
+        /// <summary>The fields of a log file's last line, the one the receipts print.</summary>
+        public static string[] LastLine(string file)
+        {
+            return File.ReadAllLines(Path.Combine(Environment.CurrentDirectory, file)).Last().Split(new[] { "!^!" }, StringSplitOptions.None);
+        }
+
+        /// <summary>The PDFs that CUPS's PDF printer has written so far (into ~/PDF).</summary>
+        public static string[] Pdfs()
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            return Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
         }
 
         /// <summary>Waits until the condition holds, at most the given seconds.</summary>

@@ -90,7 +90,11 @@ namespace PayConfig.Config
         {
             base.OnFormClosed(e);
             setting.Show();
-            mainMenu.Show();
+            // The login window and the reconfigure prompt open Setting without a main menu.
+            if (mainMenu != null)
+            {
+                mainMenu.Show();
+            }
         }
     }
 }
