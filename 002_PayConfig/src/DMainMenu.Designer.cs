@@ -129,7 +129,7 @@ namespace PayConfig
             this.LStatus.Name = "LStatus";
             this.LStatus.Size = new System.Drawing.Size(56, 17);
             this.LStatus.TabIndex = 6;
-            this.LStatus.Text = "通知未开启";
+            this.LStatus.Text = "";
             // 
             // DMainMenu
             // 
