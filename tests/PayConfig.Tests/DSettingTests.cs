@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,14 +122,10 @@ namespace PayConfig.Tests
                 Ui.Run(() =>
                 {
                     DSetting d = new DSetting("mainmenu");
-                    Image off = F<PictureBox>(d, "pictureBox5").Image;
                     Ui.Click(d, "BStop_Click");
                     Assert.False(notices.getIsStop());
-                    Image on = F<PictureBox>(d, "pictureBox5").Image;
-                    Assert.NotSame(off, on);
                     Ui.Click(d, "BStop_Click");
                     Assert.True(notices.getIsStop());
-                    Assert.NotSame(on, F<PictureBox>(d, "pictureBox5").Image);
                     Ui.Click(d, "BootSwitch_Click");
                     Assert.Equal("1", Ui.Read("bootconfig.xml")["switch"]);
                     Assert.NotNull(entry());

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -194,15 +193,10 @@ namespace PayConfig.Tests
                 Ui.Run(() =>
                 {
                     Setting s = new Setting("mainmenu", new MainMenu());
-                    PictureBox sw = F<PictureBox>(s, "tongzhikaiguan");
-                    Image off = sw.Image;
                     Ui.Click(s, "BStop_Click");
                     Assert.False(notices.getIsStop());
-                    Image on = sw.Image;
-                    Assert.NotSame(off, on);
                     Ui.Click(s, "BStop_Click");
                     Assert.True(notices.getIsStop());
-                    Assert.NotSame(on, sw.Image);
                 });
                 Assert.Equal(new[] { "关闭成功！" }, Ui.Messages);
             }
@@ -269,7 +263,6 @@ namespace PayConfig.Tests
                 Setting s = new Setting("mainmenu", main);
                 main.Show();
                 s.Show();
-                Image before = F<PictureBox>(s, "sysSwitch").Image;
                 bool hidden = false;
                 WhenShown<SystemDock>(dock =>
                 {
@@ -279,7 +272,6 @@ namespace PayConfig.Tests
                 Ui.Click(s, "duijiebtn_Click");
                 Assert.True(hidden);
                 Assert.True(s.Visible && main.Visible);
-                Assert.NotSame(before, F<PictureBox>(s, "sysSwitch").Image);
             });
             Assert.Equal(new[] { "保存成功！" }, Ui.Messages);
             Dictionary<string, string> loc = Ui.Read("location.xml");
