@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Data;
 using Newtonsoft.Json;
@@ -679,7 +681,7 @@ namespace gardelio
                     responsedata.retmsg = "配置信息错误！";
                     return responsedata;
                 }
-                string note_params = "cusid=" + requestdata.cusid + "&appid=" + requestdata.appid + "&img=" + requestdata.img;
+                string note_params = "cusid=" + requestdata.cusid + "&appid=" + requestdata.appid + "&img=" + WebUtility.UrlEncode(requestdata.img);
                 string note_reslut = AppUtil.HttpPost(commonConfig.amtOcr, note_params);
 
                 Dictionary<string, string> dic = AppUtil.JsonToDictionary(note_reslut);
@@ -867,7 +869,7 @@ namespace gardelio
             {
                 xmlDoc.Load(read_path);
                 XmlNode xnode = xmlDoc.SelectSingleNode("//config/content");
-                foreach (XmlNode xn in xnode.ChildNodes)
+                foreach (XmlNode xn in xnode.SelectNodes("*"))
                 {
                     XmlElement xe = (XmlElement)xn;
                     if ("cusid".Equals(xe.GetAttribute("name")))
@@ -908,7 +910,8 @@ namespace gardelio
             String json = AppUtil.ObjectToJson(requestdata);
             Log.WriteLog("请求参数", json);
             string str_json = AppUtil.HttpPost(url, "req_str=" + json);
-            Log.WriteLog("返回参数", str_json);
+            // QuryMsg 返回的商户密钥不写入日志
+            Log.WriteLog("返回参数", Regex.Replace(str_json, @"""reskey""\s*:\s*""(?:[^""\\]|\\.)*""", @"""reskey"":""******"""));
             return AppUtil.JsonToDictionary(str_json);
         }
 

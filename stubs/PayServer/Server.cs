@@ -154,7 +154,7 @@ namespace PayServer
                 }
                 else if (path == "/api/amtOcr")
                 {
-                    text = new JObject { { "amtocr", Ocr(V(form, "img").Replace(' ', '+')) } }.ToString(Formatting.None);
+                    text = new JObject { { "amtocr", Ocr(V(form, "img")) } }.ToString(Formatting.None);
                 }
                 else if (path == "/stub/paycode")
                 {

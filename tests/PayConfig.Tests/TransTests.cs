@@ -21,6 +21,7 @@ namespace PayConfig.Tests
             Assert.Equal("0000", r.retcode);
             Assert.Equal(Stub.Key, DESEncrypt.Decrypt(r.reskey));
             Assert.Equal("测试商户一", r.cusname);
+            Assert.DoesNotContain(Stub.Key, File.ReadAllText(Path.Combine("log", DateTime.Now.ToString("yyyyMMdd") + ".log")));
         }
 
         [Fact]
@@ -105,7 +106,9 @@ namespace PayConfig.Tests
                 g.Clear(Color.White);
                 g.DrawString("12.50", new Font(FontFamily.GenericSansSerif, 48), Brushes.Black, 20, 20);
                 bmp.Save(ms, ImageFormat.Png);
-                responseData r = new trans().AmtOcr(new requestData { img = Convert.ToBase64String(ms.ToArray()) });
+                string img = Convert.ToBase64String(ms.ToArray());
+                Assert.Contains("+", img);
+                responseData r = new trans().AmtOcr(new requestData { img = img });
                 Assert.Equal("0000", r.retcode);
                 Assert.Equal("12.50", r.amtocr);
             }
