@@ -1457,10 +1457,9 @@ namespace PayConfig
 
         private void panel3_MouseWheel(object sender, MouseEventArgs e)
         {
-            Point mousePt = new Point(e.X, e.Y);
-            // The wheel point is offset by the form's location so it can be compared with the
-            // panel's screen rectangle.
-            mousePt.Offset(this.Location.X, this.Location.Y);
+            // The wheel point is turned into a screen point from the control that got the event,
+            // so it can be compared with the panel's screen rectangle.
+            Point mousePt = ((Control)sender).PointToScreen(new Point(e.X, e.Y));
             if (this.panscroll.RectangleToScreen(panscroll.DisplayRectangle).Contains(mousePt))
             {
                 this.panscroll.AutoScrollPosition = new Point(1, panscroll.VerticalScroll.Value);

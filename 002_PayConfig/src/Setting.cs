@@ -1067,6 +1067,16 @@ namespace PayConfig
                                 return;
                             }
                         }
+                        if ("1".Equals(cprebox))
+                        {
+                            if ("".Equals(cpretext))
+                            {
+                                MessageboxConfirm messageduplicateerror = new MessageboxConfirm(ConstantString.ERROR, "请输入扫码预授权热键！", "");
+                                messageduplicateerror.ShowDialog();
+                                this.CPreText.Focus();
+                                return;
+                            }
+                        }
                         if ("1".Equals(cprepay))
                         {
                             if ("".Equals(tprepay))
@@ -1143,6 +1153,10 @@ namespace PayConfig
                             if (!"".Equals(tcard))
                             {
                                 hotkeytemp.Add(tcard);
+                            }
+                            if (!"".Equals(cpretext))
+                            {
+                                hotkeytemp.Add(cpretext);
                             }
                             if (!"".Equals(tprepay))
                             {
@@ -1959,10 +1973,9 @@ namespace PayConfig
         //判断鼠标的滚动经过的区域，动态更新滚动条的位置
         private void panel3_MouseWheel(object sender, MouseEventArgs e)
         {
-            Point point = new Point(e.X, e.Y);
-            point.Offset(this.Location.X, this.Location.Y);
-            // The mouse point is shifted by the form's location before testing whether it lies
-            // over the scroll panel on screen. Wheel events elsewhere are ignored.
+            Point point = ((Control)sender).PointToScreen(new Point(e.X, e.Y));
+            // The mouse point is turned into a screen point before testing whether it lies over
+            // the scroll panel on screen. Wheel events elsewhere are ignored.
             if (panscroll.RectangleToScreen(panscroll.DisplayRectangle).Contains(point))
             {
                 // The panel's current vertical value is written back through AutoScrollPosition

@@ -34,6 +34,13 @@ namespace PayConfig.Tests
         }
 
         [Fact]
+        public void checkTrxamt_takes_yuan_with_at_most_two_decimals()
+        {
+            Assert.True(ValidateUtil.checkTrxamt("12.50", true));
+            Assert.False(ValidateUtil.checkTrxamt("1.23.45", true));
+        }
+
+        [Fact]
         public void SystemConfig_adds_up_the_checked_modifiers_and_has_defaults_without_a_file()
         {
             string dir = Ui.NewWorkDir();

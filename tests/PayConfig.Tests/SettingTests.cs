@@ -112,12 +112,15 @@ namespace PayConfig.Tests
                 F<ComboBox>(s, "printerComboBoxmapai").SelectedItem = "PDF"; Text(s, "MapaiPrintTimes", "1"); save();
                 Text(s, "THotKey", "F7"); save();
                 Text(s, "THotKey", "F8"); Text(s, "TScan", "F12"); save();
-                Text(s, "TScan", "F1"); save();
+                Text(s, "TScan", "F1"); Text(s, "CPreText", ""); save();
+                Text(s, "CPreText", "F1"); save();
+                Text(s, "CPreText", "F11"); save();
             });
             Assert.Equal(new[]
             {
                 "请输入商户编码！", "请输入终端编号！", "打印次数只允许输入正整数！", "请选择打印机！", "打印备注选择时，打印小票必须选择！", "请选择打印机！",
-                "请输入窗口还原热键！", "窗口还原热键与最小化热键不能相同！", "热键存在冲突，请仔细核查！", "参数验证失败，请重新输入！"
+                "请输入窗口还原热键！", "窗口还原热键与最小化热键不能相同！", "热键存在冲突，请仔细核查！",
+                "请输入扫码预授权热键！", "热键存在冲突，请仔细核查！", "参数验证失败，请重新输入！"
             }, Ui.Messages);
             Assert.Empty(Directory.GetFiles(dir));
         }

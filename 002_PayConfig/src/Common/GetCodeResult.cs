@@ -188,12 +188,12 @@ namespace PayConfig.Common
             }
             //启用关闭
             isStop = true;
-            // Spins until the thread is alive, so Join is not reached before the thread has
-            // started.
+            // Spins while the thread is unstarted, so Join is not reached before the thread has
+            // started; a thread that has already ended passes.
             do
             {
 
-            } while (!thrdProduce.IsAlive);
+            } while ((thrdProduce.ThreadState & ThreadState.Unstarted) != 0);
             // Blocks until the loop sees isStop and returns, which can take as long as one request
             // or a 3 second error back-off.
             thrdProduce.Join();

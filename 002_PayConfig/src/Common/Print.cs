@@ -120,10 +120,9 @@ namespace PayConfig.Common
                 this.printname = DefaultPrinter();
                 xmlDoc.Load(filepath);
                 XmlNode root = xmlDoc.SelectSingleNode("//config/content");
-                foreach (XmlNode node in root.ChildNodes)
+                foreach (XmlNode node in root.SelectNodes("*"))
                 {
-                    // Every child of content is cast to an element, so a comment or text node in
-                    // the file would fail the cast.
+                    // Only the element children of content are read; comments are skipped.
                     XmlElement element = (XmlElement)node;
                     if ("printflag".Equals(element.GetAttribute("name")))
                     {
@@ -318,6 +317,7 @@ namespace PayConfig.Common
                     Bitmap qrCode = QRCode.GenByZXingNet(payCode, 300);//生成二维码
                     Rectangle rectangle = new Rectangle(40, line, 100, 100);
                     e.Graphics.DrawImage(qrCode, rectangle, 0, 0, qrCode.Width, qrCode.Height, GraphicsUnit.Pixel);//贴二维码图片
+                    qrCode.Dispose();
                     line = line + 100;
                 }
                 line = line + 25;
@@ -390,7 +390,7 @@ namespace PayConfig.Common
             {
                 e.Graphics.DrawString("商户名称：" + cpStr[0].Substring(0, 11), new Font(new FontFamily("黑体"), 8), Brushes.Black, 0, 55 + 20 * (lines - 2));
                 e.Graphics.DrawString("          " + cpStr[0].Substring(11, 11), new Font(new FontFamily("黑体"), 8), Brushes.Black, 0, 55 + 20 * (lines - 1));
-                if (mn > 36)
+                if (mn > 33)
                 {
                     e.Graphics.DrawString("          " + cpStr[0].Substring(22, 11), new Font(new FontFamily("黑体"), 8), Brushes.Black, 0, 55 + 20 * lines);
                 }

@@ -117,7 +117,7 @@ namespace PayConfig.Common
                 printname = DefaultPrinter();
                 config.Load(fileFullName);
                 XmlNode configurationNode = config.SelectSingleNode("//config/content");
-                foreach (XmlNode node in configurationNode.ChildNodes)
+                foreach (XmlNode node in configurationNode.SelectNodes("*"))
                 {
                     XmlElement xe = (XmlElement)node;
                     if ("printflag".Equals(xe.GetAttribute("name")))
@@ -333,6 +333,7 @@ namespace PayConfig.Common
                 Bitmap bt = QRCode.GenByZXingNet(strs[12], 300);
                 Rectangle imageRect = new Rectangle(40, step, 100, 100);
                 e.Graphics.DrawImage(bt, imageRect, 0, 0, bt.Width, bt.Height, GraphicsUnit.Pixel);
+                bt.Dispose();
                 step = step + 100;
             }
             step = step + 25;
@@ -392,9 +393,8 @@ namespace PayConfig.Common
             {
                 e.Graphics.DrawString("商户名称：" + strs[0].Substring(0, 11), new Font(new FontFamily("黑体"), 8), System.Drawing.Brushes.Black, 0, 55 + 20 * (line - 2));
                 e.Graphics.DrawString("          " + strs[0].Substring(11, 11), new Font(new FontFamily("黑体"), 8), System.Drawing.Brushes.Black, 0, 55 + 20 * (line - 1));
-                // Names of 34 to 36 characters print their whole remainder on the third line.
-                // Longer names are cut to 11 characters there.
-                if (strslen > 36)
+                // The third line holds at most 11 characters, so anything past 33 is not printed.
+                if (strslen > 33)
                 {
                     e.Graphics.DrawString("          " + strs[0].Substring(22, 11), new Font(new FontFamily("黑体"), 8), System.Drawing.Brushes.Black, 0, 55 + 20 * (line));
                 }

@@ -76,6 +76,9 @@ namespace PayConfig.Common
             // White backing keeps a transparent logo from showing modules through it.
             tg.FillRectangle(Brushes.White, x, y, logoWidth, logoHeight);
             tg.DrawImage(logoImg, x, y, logoWidth, logoHeight);
+            tg.Dispose();
+            qrCode.Dispose();
+            logoImg.Dispose();
             return img;
         }
 
@@ -93,11 +96,12 @@ namespace PayConfig.Common
             filelength = (int)fs.Length; //获得文件长度    
             Byte[] image = new Byte[filelength]; //建立一个字节数组    
             fs.Read(image, 0, filelength); //按字节流读取    
-            System.Drawing.Image result = System.Drawing.Image.FromStream(new MemoryStream(image));
             fs.Close();
+            System.Drawing.Image result = System.Drawing.Image.FromStream(new MemoryStream(image));
             // A new Bitmap copy in the common format is returned instead of the stream-backed
             // image.
             Bitmap bit = new Bitmap(result);
+            result.Dispose();
             return bit;
         }
     }

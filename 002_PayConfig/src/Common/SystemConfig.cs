@@ -67,10 +67,9 @@ namespace PayConfig.Common
                 // Throws NullReferenceException below if the file has no config/content element.
                 XmlNode content = xmldocument.SelectSingleNode("//config/content");
 
-                foreach (XmlNode node in content.ChildNodes)
+                foreach (XmlNode node in content.SelectNodes("*"))
                 {
-                    // Every child must be an element; a comment or text node inside content makes
-                    // this cast throw.
+                    // Only the element children of content are read; comments are skipped.
                     XmlElement element = (XmlElement)node;
 
                     // Names match case-sensitively; an unknown name is ignored, and a repeated

@@ -30,11 +30,10 @@ namespace PayConfig.Common
             if (res)
             {
                 // Accepts a whole part with no leading zero, or a lone digit, then an optional
-                // one-digit fraction or any number of two-digit groups. Examples: "0", "12.5" and
-                // "12.50" pass; "012" and "1.234" fail. Reached with a null amount when checknull
-                // is false.
-                string pattern = @"^([1-9]\d+|[0-9])((\.\d\d)*|(\.\d))$";
-                if (!Regex.IsMatch(trxamt, pattern))
+                // one-digit or two-digit fraction. Examples: "0", "12.5" and "12.50" pass; "012",
+                // "1.234" and "1.23.45" fail, and so does a null amount when checknull is false.
+                string pattern = @"^([1-9]\d+|[0-9])((\.\d\d)?|(\.\d))$";
+                if (null == trxamt || !Regex.IsMatch(trxamt, pattern))
                 {
                     res = false;
                 }

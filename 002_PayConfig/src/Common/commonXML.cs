@@ -37,12 +37,11 @@ namespace PayConfig.Common
                 // A file without config/content makes the loop throw NullReferenceException.
                 XmlNode content = xmldocument.SelectSingleNode("//config/content");
 
-                foreach (XmlNode node in content.ChildNodes)
+                foreach (XmlNode node in content.SelectNodes("*"))
                 {
                     XmlElement element = (XmlElement)node;
 
-                    // A duplicate name throws ArgumentException, and a non-element child makes the
-                    // cast above throw.
+                    // A duplicate name throws ArgumentException; comments are skipped.
                     map.Add(element.GetAttribute("name"), node.InnerText);
                 }
             }

@@ -71,6 +71,7 @@ namespace PayConfig.Trans
                 // ShowDialog blocks until the dialog closes. The menu is hidden only after that,
                 // so it stays behind the dialog during the transaction.
                 frm.ShowDialog();
+                frm.Dispose();
                 this.Hide();
             }
         }
@@ -82,6 +83,7 @@ namespace PayConfig.Trans
             {
                 CardPayOuters frm = new CardPayOuters("precancel");
                 frm.ShowDialog();
+                frm.Dispose();
                 this.Hide();
             }
         }
@@ -92,6 +94,7 @@ namespace PayConfig.Trans
             {
                 CardPayOuters frm = new CardPayOuters("predonecancel");
                 frm.ShowDialog();
+                frm.Dispose();
                 this.Hide();
             }
         }
@@ -248,6 +251,7 @@ namespace PayConfig.Trans
             // The mode string is the only difference between the three scan actions.
             CodePayOuters frm = new CodePayOuters("prefinish");
             frm.ShowDialog();
+            frm.Dispose();
             this.Hide();
         }
 
@@ -255,6 +259,7 @@ namespace PayConfig.Trans
         {
             CodePayOuters frm = new CodePayOuters("precancel");
             frm.ShowDialog();
+            frm.Dispose();
             this.Hide();
             
            
@@ -264,6 +269,7 @@ namespace PayConfig.Trans
         {
             CodePayOuters frm = new CodePayOuters("prerefund");
             frm.ShowDialog();
+            frm.Dispose();
             this.Hide();
 
 
