@@ -10,7 +10,7 @@ server=$!
 trap 'kill $server' EXIT
 cd run
 if [ -n "${DISPLAY:-}" ]; then
-  mono ../002_PayConfig/bin/Debug/net48/PayConfig.exe
+  mono ../PayConfig/bin/Debug/net48/PayConfig.exe
 else
-  xvfb-run -a mono ../002_PayConfig/bin/Debug/net48/PayConfig.exe
+  xvfb-run -a mono ../PayConfig/bin/Debug/net48/PayConfig.exe
 fi
