@@ -44,7 +44,7 @@ namespace PayConfig
             // Handlers are attached once here, so each RunWorkerAsync raises them exactly once.
             InitializeBackgoundWorker();
             this.TCusid.Select();
-            this.panscroll.MouseWheel += new MouseEventHandler(panel3_MouseWheel);
+            this.panscroll.MouseWheel += new MouseEventHandler(panscroll_MouseWheel);
 
             //上方面板背景色
             layoutStyle st = new layoutStyle();
@@ -427,7 +427,7 @@ namespace PayConfig
 
         private void panel3_Load(object sender, EventArgs e)
         {
-            this.MouseWheel += new MouseEventHandler(panel3_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(panscroll_MouseWheel);
         }
 
         private void InitializeBackgoundWorker()
@@ -1455,7 +1455,7 @@ namespace PayConfig
         }
         #endregion
 
-        private void panel3_MouseWheel(object sender, MouseEventArgs e)
+        private void panscroll_MouseWheel(object sender, MouseEventArgs e)
         {
             // The wheel point is turned into a screen point from the control that got the event,
             // so it can be compared with the panel's screen rectangle.

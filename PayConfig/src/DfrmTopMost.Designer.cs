@@ -96,7 +96,7 @@ namespace PayConfig
         public static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
         // The point where the mouse button was clicked.
-        private System.Drawing.Point ptMouseCurrrnetPos;
+        private System.Drawing.Point ptMouseCurrentPos;
 
         // The new position of the mouse.
         private System.Drawing.Point ptMouseNewPos;

@@ -92,14 +92,14 @@ namespace PayConfig
             {
                 ptMouseNewPos = Control.MousePosition;
 
-                ptFormNewPos.X = ptMouseNewPos.X - ptMouseCurrrnetPos.X + ptFormPos.X;
-                ptFormNewPos.Y = ptMouseNewPos.Y - ptMouseCurrrnetPos.Y + ptFormPos.Y;
+                ptFormNewPos.X = ptMouseNewPos.X - ptMouseCurrentPos.X + ptFormPos.X;
+                ptFormNewPos.Y = ptMouseNewPos.Y - ptMouseCurrentPos.Y + ptFormPos.Y;
 
                 this.Location = ptFormNewPos;
 
                 // Both points are rebased so the next move adds only the new change.
                 ptFormPos = ptFormNewPos;
-                ptMouseCurrrnetPos = ptMouseNewPos;
+                ptMouseCurrentPos = ptMouseNewPos;
             }
         }
 
@@ -109,7 +109,7 @@ namespace PayConfig
             {
                 blnMouseDown = true;
                 // Get the point where the mouse button is clicked.
-                ptMouseCurrrnetPos = Control.MousePosition;
+                ptMouseCurrentPos = Control.MousePosition;
                 ptFormPos = this.Location;
             }
         }

@@ -685,7 +685,7 @@ namespace PayConfig
             TCusid.Select();
             // The wheel handler is hooked on the scroll panel so it can sync the left-hand
             // highlight with the scroll position.
-            panscroll.MouseWheel += new MouseEventHandler(panel3_MouseWheel);
+            panscroll.MouseWheel += new MouseEventHandler(panscroll_MouseWheel);
             getStatus();
         }
 
@@ -696,7 +696,7 @@ namespace PayConfig
         /// <param name="e"></param>
         private void panel3_Load(object sender, EventArgs e)
         {
-            MouseWheel += new MouseEventHandler(panel3_MouseWheel);
+            MouseWheel += new MouseEventHandler(panscroll_MouseWheel);
         }
 
         #endregion
@@ -1971,7 +1971,7 @@ namespace PayConfig
         }
        
         //判断鼠标的滚动经过的区域，动态更新滚动条的位置
-        private void panel3_MouseWheel(object sender, MouseEventArgs e)
+        private void panscroll_MouseWheel(object sender, MouseEventArgs e)
         {
             Point point = ((Control)sender).PointToScreen(new Point(e.X, e.Y));
             // The mouse point is turned into a screen point before testing whether it lies over

@@ -13,10 +13,10 @@ namespace PayConfig.Common
         /// <summary>
         /// 用以银行卡交易的请求
         /// </summary>
-        /// <param name="requestDate"></param>
+        /// <param name="requestData"></param>
         /// <param name="paytype"></param>
         /// <returns></returns>
-        public static String SendTransToMisPos(ALLINPAY.RequestData requestDate, string paytype)
+        public static String SendTransToMisPos(ALLINPAY.RequestData requestData, string paytype)
         {
             #region 通过控件接口发送给mispos
             try
@@ -26,19 +26,19 @@ namespace PayConfig.Common
                 //控件接口对象
                 ALLINPAY.MisPos mispos = new ALLINPAY.MisPos();
                 //实例化控件接口返回对象
-                ALLINPAY.ResponseData responseDate = new ALLINPAY.ResponseData();
+                ALLINPAY.ResponseData responseData = new ALLINPAY.ResponseData();
                 //通过控件接口进行交易
-                Int32 returnCode = mispos.TransProcess(requestDate, responseDate);
+                Int32 returnCode = mispos.TransProcess(requestData, responseData);
                 // Both the component call and the bank reject code must succeed; a zero return
                 // with any other reject code is treated as a decline.
-                if (returnCode == 0 && "00".Equals(responseDate.GetValue("RejCode")))
+                if (returnCode == 0 && "00".Equals(responseData.GetValue("RejCode")))
                 {
                     #region 仅在交易返回码为00（成功）的时候才上传至中心上送交易流水
                     // An empty paytype skips the upload entirely; the sale is still reported as
                     // approved to the caller.
                     if (!"".Equals(paytype))
                     {
-                        CardTransSendParm cardTransSendParm = new CardTransSendParm(responseDate, paytype);
+                        CardTransSendParm cardTransSendParm = new CardTransSendParm(responseData, paytype);
                         // Upload runs on its own thread so the till is not held while the server
                         // is contacted; its outcome never reaches the caller.
                         Thread sendThread = new Thread(new ParameterizedThreadStart(CardTransSend));
@@ -50,7 +50,7 @@ namespace PayConfig.Common
                 {
                     // On decline the explanation text itself is returned, so callers can tell
                     // success only by comparing with "0000".
-                    respcode = (String)responseDate.GetValue("RejCodeExplain");
+                    respcode = (String)responseData.GetValue("RejCodeExplain");
                 }
                 return respcode;
             }
@@ -72,7 +72,7 @@ namespace PayConfig.Common
             string respCode = "";
             for (int i = 0; i < 3; i++)
             {
-                respCode = SendTransToCenter(para.responseDate, para.paytype);
+                respCode = SendTransToCenter(para.responseData, para.paytype);
                 if ("0000".Equals(respCode))
                 {
                     break;
@@ -83,28 +83,28 @@ namespace PayConfig.Common
         /// <summary>
         /// 刷卡交易数据上送
         /// </summary>
-        /// <param name="responseDate"></param>
+        /// <param name="responseData"></param>
         /// <param name="paytype"></param>
-        private static String SendTransToCenter(ALLINPAY.ResponseData responseDate, string paytype)
+        private static String SendTransToCenter(ALLINPAY.ResponseData responseData, string paytype)
         {
             try
             {
-                gardelio.requestData allinpayrequestDate = new gardelio.requestData();
-                gardelio.responseData allinpayresponseDate = new gardelio.responseData();
+                gardelio.requestData allinpayrequestData = new gardelio.requestData();
+                gardelio.responseData allinpayresponseData = new gardelio.responseData();
                 gardelio.trans alltrans = new gardelio.trans();
-                allinpayrequestDate.function = "Insert";
-                allinpayrequestDate.MerchantNumber = (String)responseDate.GetValue("MerchantNumber");
-                allinpayrequestDate.MerchantName = (String)responseDate.GetValue("MerchantName");
-                allinpayrequestDate.TerminalNumber = (String)responseDate.GetValue("TerminalNumber");
+                allinpayrequestData.function = "Insert";
+                allinpayrequestData.MerchantNumber = (String)responseData.GetValue("MerchantNumber");
+                allinpayrequestData.MerchantName = (String)responseData.GetValue("MerchantName");
+                allinpayrequestData.TerminalNumber = (String)responseData.GetValue("TerminalNumber");
                 // Leading zeros are stripped from the fixed-width amount, e.g. "000000001250"
                 // becomes "1250"; an all-zero amount becomes an empty string.
-                allinpayrequestDate.trxamt = ((String)responseDate.GetValue("Amount")).TrimStart('0');
-                allinpayrequestDate.PosTraceNumber = (String)responseDate.GetValue("PosTraceNumber");
-                allinpayrequestDate.OldTraceNumber = (String)responseDate.GetValue("OldTraceNumber");
-                allinpayrequestDate.HostSerialNumber = (String)responseDate.GetValue("HostSerialNumber");
-                allinpayrequestDate.AuthNumber = (String)responseDate.GetValue("AuthNumber");
-                string DateStr = (String)responseDate.GetValue("TransDate");
-                string TimeStr = (String)responseDate.GetValue("TransTime");
+                allinpayrequestData.trxamt = ((String)responseData.GetValue("Amount")).TrimStart('0');
+                allinpayrequestData.PosTraceNumber = (String)responseData.GetValue("PosTraceNumber");
+                allinpayrequestData.OldTraceNumber = (String)responseData.GetValue("OldTraceNumber");
+                allinpayrequestData.HostSerialNumber = (String)responseData.GetValue("HostSerialNumber");
+                allinpayrequestData.AuthNumber = (String)responseData.GetValue("AuthNumber");
+                string DateStr = (String)responseData.GetValue("TransDate");
+                string TimeStr = (String)responseData.GetValue("TransTime");
                 // A transaction date not exactly eight characters long is replaced with today's
                 // date, while the terminal's time is kept; the combined text must still parse as
                 // yyyyMMddHHmmss or the upload throws.
@@ -113,12 +113,12 @@ namespace PayConfig.Common
                     DateStr = DateTime.Now.ToString("yyyyMMdd");
                 }
                 string transDate = System.DateTime.ParseExact(DateStr + TimeStr, "yyyyMMddHHmmss", null).ToString("yyyy-MM-dd HH:mm:ss");
-                allinpayrequestDate.TransDate = transDate;
-                allinpayrequestDate.CardNumber = (String)responseDate.GetValue("CardNumber");
-                allinpayrequestDate.BatchNumber = (String)responseDate.GetValue("BatchNumber");
-                allinpayrequestDate.paytype = paytype;
-                allinpayresponseDate = alltrans.PosTrans(allinpayrequestDate);
-                return allinpayresponseDate.retcode;
+                allinpayrequestData.TransDate = transDate;
+                allinpayrequestData.CardNumber = (String)responseData.GetValue("CardNumber");
+                allinpayrequestData.BatchNumber = (String)responseData.GetValue("BatchNumber");
+                allinpayrequestData.paytype = paytype;
+                allinpayresponseData = alltrans.PosTrans(allinpayrequestData);
+                return allinpayresponseData.retcode;
             }
             catch (Exception e)
             {
@@ -135,11 +135,11 @@ namespace PayConfig.Common
             /// <summary>
             /// 携带参数
             /// </summary>
-            public ALLINPAY.ResponseData responseDate;
+            public ALLINPAY.ResponseData responseData;
             public string paytype;
-            public CardTransSendParm(ALLINPAY.ResponseData responseDate, string paytype)
+            public CardTransSendParm(ALLINPAY.ResponseData responseData, string paytype)
             {
-                this.responseDate = responseDate;
+                this.responseData = responseData;
                 this.paytype = paytype;
             }
         }

@@ -341,7 +341,7 @@ namespace PayConfig.Common
             //装载PrintDocument的PrintPage
             pd.PrinterSettings.PrinterName = printername;
 
-            pd.PrintPage += new PrintPageEventHandler(printDocument_PrintPage1);//自定义打印
+            pd.PrintPage += new PrintPageEventHandler(printAccountDoc_PrintPage);//自定义打印
             pd.PrintController = new StandardPrintController();
             pd.Print();//这样可在不弹出打印提示框的情况下直接进行本地打印
         }
@@ -351,7 +351,7 @@ namespace PayConfig.Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void printDocument_PrintPage1(object sender, PrintPageEventArgs e)
+        private void printAccountDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             /*自定义打印位置*/
             StreamReader sr = new StreamReader(Environment.CurrentDirectory.ToString() + "\\account.txt", System.Text.Encoding.UTF8);

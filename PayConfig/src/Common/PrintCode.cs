@@ -22,7 +22,7 @@ namespace PayConfig.Common
         private string fPrintTicket;
         private string fPlayAudio;
         private string fReprintFlag;
-        private string fPrintMsg;
+        private string fPrintFile;
         private string fPayAlert;
 
         private static string DefaultPrinter() // 默认打印机
@@ -78,8 +78,8 @@ namespace PayConfig.Common
         }
         public string printfile
         {
-            get { return this.fPrintMsg; }
-            set { this.fPrintMsg = value; }
+            get { return this.fPrintFile; }
+            set { this.fPrintFile = value; }
         }
 
         public string payalert
@@ -347,7 +347,7 @@ namespace PayConfig.Common
         {
             PrintDocument printDocument = new PrintDocument();
             printDocument.PrinterSettings.PrinterName = printername;
-            printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage1);
+            printDocument.PrintPage += new PrintPageEventHandler(this.printAccountDoc_PrintPage);
             printDocument.PrintController = new StandardPrintController();
             printDocument.Print();
         }
@@ -356,7 +356,7 @@ namespace PayConfig.Common
         /// 4 settlement time. Fields from 5 up to, but not including, the last are table rows. The
         /// last field is not printed.
         /// </summary>
-        private void printDocument_PrintPage1(object sender, PrintPageEventArgs e)
+        private void printAccountDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             StreamReader sr = new StreamReader(Environment.CurrentDirectory.ToString() + "\\account.txt", Encoding.UTF8);
             string msg = string.Empty;

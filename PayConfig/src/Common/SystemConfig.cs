@@ -229,8 +229,6 @@ namespace PayConfig.Common
                 // If the file lacks thotkey, hotkeytext ends in the modifiers alone, or is empty
                 // when none is set.
                 hotkeytext += thotkey;
-
-                hotkeyvalue = hotkeyvalue;
             }
             else
             {
